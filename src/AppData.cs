@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public static class AppData
+{
+	public static Sprite[] albumThumbs;
+	public static int currentOverlay;
+}
