@@ -1,4 +1,4 @@
-// Stand-in for Unity: only what the scripts and the example host call.
+// Stand-in for Unity: only what the scripts and the host call.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -99,6 +99,6 @@ namespace UnityEngine.UI
 {
 	public class Image { public bool enabled = true; public Sprite sprite; }
 
-	// Reading the text reads a line typed at the console.
+	// Its text is a line typed at the console.
 	public class InputField { public string text { get { Console.Write("Message: "); return Console.ReadLine(); } } }
 }
