@@ -70,6 +70,7 @@ public class AlbumPhotoControl : MonoBehaviour {
 		flip.Apply();
 		
 		byte[] thumbnail = flip.EncodeToJPG(80);
+		Destroy(flip);
 		WWWForm wwwForm = new WWWForm();
 		wwwForm.AddBinaryData("image", thumbnail);
 		

@@ -34,7 +34,7 @@ namespace UnityEngine
 
 		const BindingFlags Own = BindingFlags.Instance | BindingFlags.NonPublic;
 
-		// Sets the new component's non-public fields in order, as the scene does.
+		// Sets its non-public fields in order, as the scene does.
 		public void AddComponent<T>(params object[] values) where T : new()
 		{
 			T component = new T();
@@ -65,6 +65,7 @@ namespace UnityEngine
 	public class MonoBehaviour
 	{
 		public void StartCoroutine(System.Collections.IEnumerator routine) { while (routine.MoveNext()) { } }
+		public static void Destroy(object obj) { }
 	}
 
 	public struct Color32 { public byte r, g, b, a; }
@@ -99,6 +100,5 @@ namespace UnityEngine.UI
 {
 	public class Image { public bool enabled = true; public Sprite sprite; }
 
-	// Its text is a line typed at the console.
 	public class InputField { public string text { get { Console.Write("Message: "); return Console.ReadLine(); } } }
 }
